@@ -18,6 +18,10 @@ namespace DataScraper
         /// </summary>
         public static string FolderPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataScraper";
         public static string linksXml = FolderPath + "\\links.xml";
+        /// <summary>
+        /// One &lt;task&gt;.xml per scheduled task; btn_openconfig_Click reads the -TASK one from here.
+        /// </summary>
+        public static string TasksFolderPath = FolderPath + "\\Tasks";
         public static string FirstStepMainURL = "";
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 namespace DataScraper
@@ -13,9 +14,9 @@ namespace DataScraper
         {
             // Process command line args
 
-            int i = 1;
+            int i = 0;
             int k = args.Length - 1;
-            // Parsing starts at index 1, so args[0] is never read as a switch. A switch takes the
+            // args holds only the arguments, not the program's name, so parsing starts at index 0. A switch takes the
             // next argument as its value only when one exists and does not start with '-';
             // otherwise the switch is ignored.
             while (i <= k)
@@ -86,9 +87,61 @@ namespace DataScraper
                 defaultLanguage = "en";
             // Read later when worker threads set their UI culture.
             GlobalVariables.DefaultLanguage = defaultLanguage;
+
+            
+            // Any argument skips the single-instance check, visual styles and splash screen.
+            if (args.Length>0)
+            {
+                if (GlobalClass.UpdateRegistry())
+                {
+                    Form f;
+                    f = new mainFrm();
+                    f.Show();
+                    Application.Run();
+                }
+                return;
+            }
+            bool firstInstance;
+            string mutexName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+            // The name comes from the assembly, so renaming the assembly changes which copies
+            // count as one application.
+            System.Threading.Mutex mutex = new System.Threading.Mutex(true, mutexName, out firstInstance);
+            if (!firstInstance)
+            {
+                mutex.Close();
+                MessageBox.Show("An Instance of the Application is already running.");
+                return;
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new mainFrm());
+            try
+            {
+                SplashScreen1 sp = new SplashScreen1();
+                sp.Show();
+                sp.Update();
+                if (GlobalClass.UpdateRegistry())
+                {
+                    Form f = null;
+                    // Blocks the UI thread, holding the splash for two seconds.
+                    Thread.Sleep(2000);
+                    sp.Close();
+                    f = new mainFrm();
+                    f.Show();
+                    // Run without a form keeps the message loop alive after mainFrm closes; only
+                    // Application.Exit or ExitThread ends it.
+                    Application.Run();
+                }
+                else
+                {
+                    MessageBox.Show("Problem in fetching System Info!", "Error-101", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.ToString(), "Error-102", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
+
+
     }
 }

@@ -211,6 +211,32 @@ namespace DataScraper
                 		MessageBox.Show(ex.ToString());}
 		}
 
+        /// <summary>
+        /// Runs on its own thread from mainFrm_Load: fills the favourites menu, shows the language
+        /// flag and sends new-window links to the browser itself, then frees the busy flag.
+        /// </summary>
+        private void FormLoad()
+        {
+            try
+            {
+                AddFavouriteSiteToDropDownitem();
+                lsv_capturedData.Invoke(new MethodInvoker(delegate
+                {
+                    ShowLanguageFlag();
+                    ((SHDocVw.WebBrowser)browser.ActiveXInstance).NewWindow3 += new SHDocVw.DWebBrowserEvents2_NewWindow3EventHandler(axBrowser_NewWindow3);
+                }));
+                FormLoadComplete = true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message + ex.StackTrace);
+            }
+            finally
+            {
+                GlobalVariables.IsBusy = false;
+            }
+        }
+
         void CreateDirectory()
         {
             if(!Directory.Exists(MainVariables.FolderPath))
@@ -357,6 +383,12 @@ namespace DataScraper
                             // Replaced on every fully loaded page, so it always refers to the
                             // current document's events.
                             iEvent = (mshtml.HTMLDocumentEvents2_Event)currentDocument;
+                            // While recording, clicks on every newly opened page are captured too.
+                            if (!startconfig.Enabled)
+                            {
+                                iEvent.onmouseup -= ClickEventHandler;
+                                iEvent.onmouseup += ClickEventHandler;
+                            }
                         }              
                         toolStripBrowserStatusLabel.Text = "Done";
                         if (lbl_image.Visible)
@@ -496,6 +528,32 @@ namespace DataScraper
             btn_addbookmark.Enabled = false;
             ClearData();
         }
+        /// <summary>
+        /// Starts recording on the page shown: it becomes a main URL when it is not one yet, and
+        /// its clicks go to ClickEventHandler. MainUrls is not emptied, since ReadConfigFile and the
+        /// external links fill it around this call.
+        /// </summary>
+        void btn_startConfig_Click(object sender, EventArgs e)
+        {
+            startclick_toggleon();
+            MainVariables.FirstStepMainURL = browser.Url.ToString();
+            if (!MainVariables.MainUrls.Contains(MainVariables.FirstStepMainURL))
+            {
+                MainVariables.MainUrls.Add(MainVariables.FirstStepMainURL);
+            }
+            iEvent.onmouseup -= ClickEventHandler;
+            iEvent.onmouseup += ClickEventHandler;
+        }
+
+        void btn_stopConfig_Click(object sender, EventArgs e)
+        {
+            if (iEvent != null)
+            {
+                iEvent.onmouseup -= ClickEventHandler;
+            }
+            btn_startclick_toggleOff();
+        }
+
         private void ClearData()
         {
             lsv_capturedData.Columns.Clear();
@@ -2605,6 +2663,18 @@ void button1_Click(object sender, EventArgs e) {
                 regkeyAppRoot.SetValue("defLang", GlobalVariables.DefaultLanguage);
             }
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalVariables.DefaultLanguage);
+            ShowLanguageFlag();
+            Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[11].ToString(), lstAlertBox.Items[12].ToString() });
+            if (MessageBox.Show(lstAlertBox.Items[2].ToString(), lstAlertBox.Items[3].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+            {
+                // reStart makes FormClosing skip its exit prompt during Application.Restart.
+                reStart = true;
+                Application.Restart();
+            }          
+        }
+
+        private void ShowLanguageFlag()
+        {
             switch (GlobalVariables.DefaultLanguage)
             {
                 case "en":
@@ -2626,13 +2696,6 @@ void button1_Click(object sender, EventArgs e) {
                     tlbLanguage.Image = Resources.indian;
                     break;
             }
-            Nobugz.PatchMsgBox(new string[] { lstAlertBox.Items[11].ToString(), lstAlertBox.Items[12].ToString() });
-            if (MessageBox.Show(lstAlertBox.Items[2].ToString(), lstAlertBox.Items[3].ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
-            {
-                // reStart makes FormClosing skip its exit prompt during Application.Restart.
-                reStart = true;
-                Application.Restart();
-            }          
         }
 		private void tlbEn_Click(object sender, EventArgs e)
         {

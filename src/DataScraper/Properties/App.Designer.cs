@@ -281,30 +281,3 @@ namespace DataScraper.Properties
         }
     }
 }
-namespace DataScraper
-{
-    internal class GlobalRegistry
-    {
-        internal static Microsoft.Win32.RegistryKey OpenRegistry()
-        {
-            RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser;
-            RegistryKey softRegKey = null;
-
-            try
-            {
-                registryKey = registryKey.OpenSubKey("Software", true);
-                if (registryKey == null) return null;
-                softRegKey = registryKey.OpenSubKey(GlobalVariables.super_category, true);
-                if (softRegKey == null) softRegKey = registryKey.CreateSubKey(GlobalVariables.super_category);
-                registryKey = softRegKey;
-                softRegKey = registryKey.OpenSubKey(GlobalVariables.ProductRegistryKey, true);
-                if (softRegKey == null) softRegKey = registryKey.CreateSubKey(GlobalVariables.ProductRegistryKey);
-                return softRegKey;
-            }
-            finally
-            {
-                if (registryKey != null) registryKey.Close();
-            }
-        }
-    }
-}
