@@ -248,7 +248,7 @@ namespace DataScraper
         /// Navigates and blocks the caller, pumping messages, until the page reports Complete or
         /// the stop button sets BrowserStop. There is no time limit.
         /// </summary>
-        private void BrowserNavigation(string URL, bool isConfigStart)
+        internal void BrowserNavigation(string URL, bool isConfigStart)
         {
             try
             {
@@ -526,6 +526,7 @@ namespace DataScraper
             btn_navigate.Enabled = false;
             btn_stopNavigating.Enabled = false;
             btn_addbookmark.Enabled = false;
+            splitContainer1.Panel2Collapsed = false;
             ClearData();
         }
         /// <summary>
@@ -554,7 +555,7 @@ namespace DataScraper
             btn_startclick_toggleOff();
         }
 
-        private void ClearData()
+        internal void ClearData()
         {
             lsv_capturedData.Columns.Clear();
             lsv_capturedData.Items.Clear();
@@ -913,14 +914,52 @@ namespace DataScraper
             }
         }
         /// <summary>
+        /// Binds every element that matches the clicked path, one grid value each.
+        /// </summary>
+        internal void ScrapElement()// Main Methods of Scraper Dont touch without brainstorming
+        {
+            List<IHTMLElement> PreparedList = MatchingElements();
+            // Row cursor for bind; a new column fills rows from the top.
+            i = 0;
+            foreach (IHTMLElement po in PreparedList)
+            {
+                Application.DoEvents();
+                lsv_capturedData.Invoke(new MethodInvoker(delegate
+                {
+                    try
+                    {
+                        lbl_status.Text = lstAlertBox.Items[48].ToString();
+                    }
+                    catch { }
+                }));
+                bind(po, MainVariables.CaptureType);
+                // When this flag is set, only the first match is bound, and the flag is cleared
+                // for the next run.
+                if (GlobalVariables.startCaptureStartForClick)
+                {
+                    GlobalVariables.startCaptureStartForClick = false;
+                    break;
+                }
+            }    
+            lsv_capturedData.Invoke(new MethodInvoker(delegate
+            {
+                try
+                {
+            FillEmaptySpaceinlistview();
+            lsv_capturedData.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+                }
+                catch { }
+            }));
+        }
+        /// <summary>
         /// Finds every element that matches the clicked path, widening it to repeated sibling
-        /// blocks, and binds each one. Example: path BODY[0][]\UL[0][]\LI[1][]\A[0][] (first link
+        /// blocks. Example: path BODY[0][]\UL[0][]\LI[1][]\A[0][] (first link
         /// of the second item of the first list). Level UL[0] keeps that list. At level LI[1],
         /// LI[1] matches exactly and every other LI whose first A has an empty class matches
         /// loosely; two or more matches against one candidate list widen the set to all of them.
         /// Level A[0] then picks the first link of each kept LI.
         /// </summary>
-        private void ScrapElement()// Main Methods of Scraper Dont touch without brainstorming
+        internal List<IHTMLElement> MatchingElements()
         {
             // Segments are separated by '\', root first, each in the form TAG[n][class].
             MainVariables.ArrayofGlobalXpath = MainVariables.GlobalXpath.Split('\\');
@@ -1093,37 +1132,7 @@ namespace DataScraper
                     PreparedList.Add(il);
                 }
             }
-            // Row cursor for bind; a new column fills rows from the top.
-            i = 0;
-            foreach (IHTMLElement po in PreparedList)
-            {
-                Application.DoEvents();
-                lsv_capturedData.Invoke(new MethodInvoker(delegate
-                {
-                    try
-                    {
-                        lbl_status.Text = lstAlertBox.Items[48].ToString();
-                    }
-                    catch { }
-                }));
-                bind(po, MainVariables.CaptureType);
-                // When this flag is set, only the first match is bound, and the flag is cleared
-                // for the next run.
-                if (GlobalVariables.startCaptureStartForClick)
-                {
-                    GlobalVariables.startCaptureStartForClick = false;
-                    break;
-                }
-            }    
-            lsv_capturedData.Invoke(new MethodInvoker(delegate
-            {
-                try
-                {
-            FillEmaptySpaceinlistview();
-            lsv_capturedData.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
-                }
-                catch { }
-            }));
+            return PreparedList;
         }
         /// <summary>
         /// Adds one "  ---  " cell to each row whose cell count differs from row 0. FOLLOW results
@@ -1180,7 +1189,7 @@ namespace DataScraper
         /// dt. Columns are checked in order and the name is renamed as it goes: with "Price" and
         /// "Price-2" present, "Price" becomes "Price-2" and then "Price-3".
         /// </summary>
-        private void SetColumnName()
+        internal void SetColumnName()
         {
             lsv_capturedData.Invoke(new MethodInvoker(delegate
             {
@@ -1968,9 +1977,8 @@ namespace DataScraper
                                     tr.StartBoundary = DateTime.Now.AddMinutes(Convert.ToDouble(43200));
                                 }
                                 taskDef.Triggers.Add(tr); 
-                                // The task starts this executable with the task name as its
-                                // argument.
-                                taskDef.Actions.Add(new ExecAction(Application.ExecutablePath, MainVariables.ShedularArg, null));
+                                // The task starts this executable with -TASK and the task name.
+                                taskDef.Actions.Add(new ExecAction(Application.ExecutablePath, "-TASK " + MainVariables.ShedularArg, null));
 								ts.RootFolder.RegisterTaskDefinition(MainVariables.ShedularArg, taskDef);
                              }
                         }
@@ -2463,11 +2471,7 @@ void button1_Click(object sender, EventArgs e) {
 					try{
 						if (Filename != "" && Filename != null)
 						{
-							savethread.RunWorkerAsync();
-							while (savethread.IsBusy)
-							{
-								Application.DoEvents();
-							}
+							SaveResult(Filename);
 						}
 
 					}
@@ -2489,6 +2493,20 @@ void button1_Click(object sender, EventArgs e) {
 		#endregion Save
 		
 		
+		/// <summary>
+		/// Writes the grid to fileName, .csv or .txt, on savethread while this thread pumps
+		/// messages.
+		/// </summary>
+		internal void SaveResult(string fileName)
+		{
+			Filename = fileName;
+			savethread.RunWorkerAsync();
+			while (savethread.IsBusy)
+			{
+				Application.DoEvents();
+			}
+		}
+
 		void savePreviewDataToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 		 if(lsv_capturedData.Items.Count==0){
@@ -2543,7 +2561,7 @@ void button1_Click(object sender, EventArgs e) {
                             }
 
                             sw.Write("\n");
-                            int row = lsv_capturedData.Items.Count - 1;
+                            int row = lsv_capturedData.Items.Count;
                             for (int i = 0; i < row; i++)
                             {
                                 int sd = lsv_capturedData.Items[i].SubItems.Count;
@@ -2592,7 +2610,7 @@ void button1_Click(object sender, EventArgs e) {
                                     }
 
                                     sw.Write("\n");
-                                    int row = lsv_capturedData.Items.Count - 1;
+                                    int row = lsv_capturedData.Items.Count;
                                     for (int i = 0; i < row; i++)
                                     {
                                         int sd = lsv_capturedData.Items[i].SubItems.Count;
