@@ -72,11 +72,12 @@ namespace DataScraper
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(MainVariables.linksXml);
-            foreach (XmlElement node in doc.DocumentElement.SelectNodes("*"))
+            XmlNodeList nodes = doc.DocumentElement.ChildNodes;
+            for (int k = nodes.Count - 1; k >= 0; k--)
             {
-                if (lst_links.SelectedItems.Contains(node.InnerText))
+                if (lst_links.SelectedItems.Contains(nodes[k].InnerText))
                 {
-                    doc.DocumentElement.RemoveChild(node);
+                    doc.DocumentElement.RemoveChild(nodes[k]);
                 }
             }
             doc.Save(MainVariables.linksXml);

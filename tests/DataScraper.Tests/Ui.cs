@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataScraper;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DataScraper.Tests
+{
+    /// <summary>
+    /// Drives the program's forms from a test: answers the modal dialogs it opens, pumps messages
+    /// until a condition holds, and reaches the main form's private members.
+    /// </summary>
+    static class Ui
+    {
+        static readonly Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>();
+        static Timer timer;
+        public static readonly List<string> Seen = new List<string>();
+
+        /// <summary>
+        /// Every dialog of the named type (a MessageBox is "MessageBoxForm") that opens from now on
+        /// is handed to answer, once.
+        /// </summary>
+        public static void Answer(string typeName, Action<Form> answer)
+        {
+            answers[typeName] = answer;
+            if (timer == null)
+            {
+                timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        string name = f.GetType().Name;
+                        if (f.Visible && f.Tag as string != "answered" && answers.ContainsKey(name))
+                        {
+                            f.Tag = "answered";
+                            Seen.Add(name + ": " + f.Text + " " + string.Join("|", Texts(f)));
+                            answers[name](f);
+                        }
+                    }
+                };
+            }
+            timer.Start();
+        }
+
+        public static IEnumerable<string> Texts(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child.Text;
+                foreach (string t in Texts(child)) yield return t;
+            }
+        }
+
+        public static T Find<T>(Control c, Func<T, bool> match = null) where T : Control
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is T t && (match == null || match(t))) return t;
+                T inner = Find(child, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        public static void Click(Form f, string buttonText)
+        {
+            Find<Button>(f, b => b.Text.Replace("&", "") == buttonText).PerformClick();
+        }
+
+        public static void PumpUntil(Func<bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// The main form as Program starts it, shown, with the login answered and FormLoad done.
+        /// </summary>
+        public static mainFrm StartMainForm()
+        {
+            Answer("loginForm", f => { Find<TextBox>(f).Text = "user@localhost"; Click(f, "OK"); });
+            Assert.True(GlobalClass.UpdateRegistry());
+            mainFrm form = new mainFrm();
+            form.Show();
+            PumpUntil(() => (bool)Get(form, "FormLoadComplete") && !GlobalVariables.IsBusy);
+            return form;
+        }
+
+        public static string Page(string name, string html)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ds-tests", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, html);
+            return new Uri(path).AbsoluteUri;
+        }
+    }
+}
