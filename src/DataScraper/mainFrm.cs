@@ -321,7 +321,7 @@ namespace DataScraper
 
 					foreach (XmlElement node in root.ChildNodes)
 					{
-                        BindingDropDownofFavSite(node.InnerText);
+                        BindingDropDownofFavSite(node.InnerText, node.GetAttribute("url"));
 					}
 				}
 			}
@@ -331,7 +331,10 @@ namespace DataScraper
 			}
 		}
 
-        private void BindingDropDownofFavSite(string favouriteLink)
+        /// <summary>
+        /// The item shows the link's name and keeps its address in Tag, which opening uses.
+        /// </summary>
+        private void BindingDropDownofFavSite(string favouriteLink, string url)
         {
             // Invoke lets other threads call this; lsv_capturedData only serves to reach the UI
             // thread.
@@ -342,6 +345,7 @@ namespace DataScraper
                     DropDownFavSite.DropDownItems.Add(favouriteLink);
                 // The handlers go on the item just added, which is last in the list.
                 int vp_2 = DropDownFavSite.DropDownItems.Count - 1;
+                DropDownFavSite.DropDownItems[vp_2].Tag = url;
                 DropDownFavSite.DropDownItems[vp_2].Click += new EventHandler(DropDownFavSite_Click);
                 DropDownFavSite.DropDownItems[vp_2].MouseUp += new MouseEventHandler(DropDownFavSite_MouseUp);
                 }
@@ -1682,7 +1686,7 @@ namespace DataScraper
                 }
 
                 doc.Save(MainVariables.linksXml);
-                BindingDropDownofFavSite(link.InnerText);
+                BindingDropDownofFavSite(link.InnerText, url);
             }
             catch (Exception ex)
             {
@@ -1709,7 +1713,7 @@ namespace DataScraper
             try
             {
                 favlinkitem = (ToolStripMenuItem)sender;
-                BrowserNavigation(favlinkitem.Text, false);
+                BrowserNavigation(favlinkitem.Tag.ToString(), false);
             }
 
             catch (Exception ex)
@@ -1720,7 +1724,7 @@ namespace DataScraper
 
         void openToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            BrowserNavigation(FavLinkAddress, false);
+            BrowserNavigation(favlinkitem.Tag.ToString(), false);
         }
         void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1734,9 +1738,9 @@ namespace DataScraper
 
                 foreach (XmlElement node in root.ChildNodes)
                 {
-                    // Matched by the url attribute, which renaming leaves unchanged; only the
-                    // first match is removed.
-                    if (node.GetAttribute("url").Equals(FavLinkAddress))
+                    // Matched by inner text, the same text the menu item shows; only the first
+                    // match is removed.
+                    if (node.InnerText.Equals(FavLinkAddress))
                     {
                         root.RemoveChild(node);
                         break;
