@@ -130,7 +130,7 @@ namespace DataScraper
             this.lbl_pages.AutoSize = true;
             this.lbl_pages.Location = new System.Drawing.Point(12, 107);
             this.lbl_pages.Name = "lbl_pages";
-            this.lbl_pages.Text = "Next pages to mine";
+            this.lbl_pages.Text = "Pages to mine";
             // 
             // num_pages
             // 

@@ -117,12 +117,35 @@ namespace DataScraper.Tests
             return form;
         }
 
-        public static string Page(string name, string html)
+        /// <summary>
+        /// Clicks, in the page pane, the first element that matches, as the user does.
+        /// </summary>
+        public static void ClickPage(mainFrm form, Func<mshtml.IHTMLElement, bool> match, MouseButtons button = MouseButtons.Left)
         {
-            string path = Path.Combine(Path.GetTempPath(), "ds-tests", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, html);
-            return new Uri(path).AbsoluteUri;
+            TreeView view = Find<TreeView>(form.browser);
+            TreeNode node = Nodes(view.Nodes).First(n => match((mshtml.IHTMLElement)n.Tag));
+            Call(form.browser, "view_NodeMouseClick", view, new TreeNodeMouseClickEventArgs(node, button, 1, 0, 0));
+            Pump(200);
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode inner in Nodes(n.Nodes)) yield return inner;
+            }
+        }
+
+        public static void Open(mainFrm form, string url)
+        {
+            form.BrowserNavigation(url, false);
+            Pump(100);
+        }
+
+        public static List<string> Column(ListView grid, int column)
+        {
+            return grid.Items.Cast<ListViewItem>().Select(i => column < i.SubItems.Count ? i.SubItems[column].Text : null).ToList();
         }
     }
 }

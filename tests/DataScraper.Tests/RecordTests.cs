@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace DataScraper.Tests
+{
+    public class RecordTests
+    {
+        static readonly List<string> Titles = new List<string> { "Item 1", "Item 2", "Item 3" };
+
+        /// <summary>
+        /// Clicks the element in the page, presses the capture button and names the column; a
+        /// null name cancels the column name and closes the capture window.
+        /// </summary>
+        static void Capture(mainFrm form, string text, string button, string column)
+        {
+            Ui.Answer("frmtoolbox", f => Ui.Click(f, button));
+            Ui.Answer("ColumnName", f =>
+            {
+                if (column == null)
+                {
+                    Ui.Answer("frmtoolbox", t => t.Close());
+                    f.Owner.Tag = null;
+                    Ui.Click(f, "Cancel");
+                    return;
+                }
+                Ui.Find<TextBox>(f).Text = column;
+                Ui.Click(f, "OK");
+            });
+            Ui.ClickPage(form, e => e.innerText == text && e.tagName == "A");
+            Ui.PumpUntil(() => !GlobalVariables.IsBusy && !Application.OpenForms.Cast<Form>().Any(f => f is frmtoolbox));
+            Ui.Pump(300);
+        }
+
+        static void AnswerFileDialog(string path, string button)
+        {
+            Ui.Answer("DialogForm", f => { Ui.Find<ComboBox>(f).Text = path; Ui.Click(f, button); });
+        }
+
+        [Fact]
+        public void CapturesFillColumnsSaveWritesThemAndOpenReplaysThem()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ds-config-" + Guid.NewGuid().ToString("N") + ".xml");
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                Ui.Open(form, Site.Url + "list.html");
+                Ui.Call(form, "btn_startConfig_Click", null, EventArgs.Empty);
+                Capture(form, "Item 1", "Capture Text", "Title");
+                Capture(form, "Item 1", "Capture Link", "Link");
+                Capture(form, "Item 2", "Capture Text", null);
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Title", "Link" }, form.lsv_capturedData.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(Titles, Ui.Column(form.lsv_capturedData, 0));
+                Assert.Equal(new[] { "d1.html", "d2.html", "d3.html" }.Select(p => Site.Url + p), Ui.Column(form.lsv_capturedData, 1));
+                Assert.Equal(2, MainVariables.Config.Count);
+
+                AnswerFileDialog(file, "Save");
+                Ui.Call(form, "btn_saveconfig_Click", null, EventArgs.Empty);
+            }
+            XmlDocument saved = new XmlDocument();
+            saved.Load(file);
+            Assert.Equal(Site.Url + "list.html", saved.SelectSingleNode("Configuration/Info/MainURLs/URL").InnerText);
+            Assert.Equal(new[] { "TEXT", "LINK" }, saved.SelectNodes("Configuration/Info/Captured/Type").Cast<XmlNode>().Select(n => n.InnerText));
+
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                AnswerFileDialog(file, "Open");
+                Ui.Call(form, "btn_openconfig_Click", null, EventArgs.Empty);
+                Ui.PumpUntil(() => form.lsv_capturedData.Items.Count == 3 && form.lsv_capturedData.Items[2].SubItems.Count == 2);
+                Assert.Equal(Titles, Ui.Column(form.lsv_capturedData, 0));
+                Assert.Equal(Site.Url + "d3.html", form.lsv_capturedData.Items[2].SubItems[1].Text);
+                Ui.PumpUntil(() => !GlobalVariables.IsBusy);
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
+        public void ExternalLinksFromAPatternBecomeTheMainUrls()
+        {
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                MainVariables.RefreshVariables();
+                Ui.Answer("frmExternalLinks", f =>
+                {
+                    TextBox[] boxes = { (TextBox)Ui.Get(f, "txt_first"), (TextBox)Ui.Get(f, "txt_last") };
+                    boxes[0].Text = Site.Url + "d";
+                    boxes[1].Text = ".html";
+                    ((NumericUpDown)Ui.Get(f, "num_start")).Value = 4;
+                    ((NumericUpDown)Ui.Get(f, "num_count")).Value = 3;
+                    Ui.Click(f, "Generate");
+                });
+                Ui.Call(form, "useExternalLink");
+                Assert.Equal(new[] { 4, 5, 6 }.Select(n => Site.Url + "d" + n + ".html"), MainVariables.MainUrls);
+                Assert.Equal(Site.Url + "d4.html", form.browser.Url.AbsoluteUri);
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+            }
+        }
+    }
+}
