@@ -186,6 +186,9 @@ namespace DataScraper
 		{
 			try
 			{
+                // Invoke from the worker threads reaches this thread only once the grid has its
+                // handle; the grid's pane starts collapsed.
+                IntPtr gridHandle = lsv_capturedData.Handle;
                 browser.Navigate("https://www.guide-pages.example/images/web-dataextractor/guide/guide.html");
                 // While IsBusy is true, CheckIsBusy refuses page clicks, Open and Save.
                 GlobalVariables.IsBusy = true;
@@ -1989,8 +1992,9 @@ namespace DataScraper
                     }
                     DataScrapThread = new Thread(ReadConfigFile);
                     DataScrapThread.Start();
-                    // Pumps messages until IsBusy is cleared.
-                    while (GlobalVariables.IsBusy)
+                    // Pumps messages until the configuration is replayed; IsBusy is cleared
+                    // earlier, when the replay enters configuration mode.
+                    while (DataScrapThread.IsAlive)
                     {
                         Application.DoEvents();
                     }

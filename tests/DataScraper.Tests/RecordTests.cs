@@ -47,6 +47,7 @@ namespace DataScraper.Tests
             string file = Path.Combine(Path.GetTempPath(), "ds-config-" + Guid.NewGuid().ToString("N") + ".xml");
             using (mainFrm form = Ui.StartMainForm())
             {
+                MainVariables.RefreshVariables();
                 Ui.Open(form, Site.Url + "list.html");
                 Ui.Call(form, "btn_startConfig_Click", null, EventArgs.Empty);
                 Capture(form, "Item 1", "Capture Text", "Title");

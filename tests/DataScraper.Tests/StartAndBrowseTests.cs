@@ -17,7 +17,7 @@ namespace DataScraper.Tests
                 Assert.True(form.Visible);
                 Assert.Equal("user@localhost", GlobalVariables.loginID);
                 Assert.Equal(65, form.lstAlertBox.Items.Count);
-                string[] menus = Ui.Find<MenuStrip>(form).Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                string[] menus = Ui.Find<MenuStrip>(form).Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")).ToArray();
                 Assert.Contains("File", menus);
                 Assert.Contains("Tools", menus);
                 using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Registry.registry.prodKey))

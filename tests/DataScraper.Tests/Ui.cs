@@ -30,6 +30,8 @@ namespace DataScraper.Tests
             answers[typeName] = answer;
             if (timer == null)
             {
+                // Without a handler, Mono ends every form on an exception in a message handler.
+                Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -40,7 +42,10 @@ namespace DataScraper.Tests
                         {
                             f.Tag = "answered";
                             Seen.Add(name + ": " + f.Text + " " + string.Join("|", Texts(f)));
-                            answers[name](f);
+                            Action<Form> answer = answers[name];
+                            // Run from the form's message loop, so that a dialog it opens is
+                            // answered too.
+                            f.BeginInvoke(new MethodInvoker(() => answer(f)));
                         }
                     }
                 };
@@ -112,6 +117,8 @@ namespace DataScraper.Tests
             Answer("loginForm", f => { Find<TextBox>(f).Text = "user@localhost"; Click(f, "OK"); });
             Assert.True(GlobalClass.UpdateRegistry());
             mainFrm form = new mainFrm();
+            // Closed by the test without the exit question.
+            form.GetType().GetField("reStart", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
             form.Show();
             PumpUntil(() => (bool)Get(form, "FormLoadComplete") && !GlobalVariables.IsBusy);
             return form;
