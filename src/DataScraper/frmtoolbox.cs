@@ -164,6 +164,9 @@ namespace DataScraper
             else
             {
                 CloseForm = false;
+                // Where the button's OK has already closed the window before this handler ran,
+                // the capture still ends without an entry.
+                DialogResult = DialogResult.None;
             }
 
         }

@@ -18,18 +18,21 @@ namespace DataScraper.Tests
         /// </summary>
         static void Capture(mainFrm form, string text, string button, string column)
         {
-            Ui.Answer("frmtoolbox", f => Ui.Click(f, button));
-            Ui.Answer("ColumnName", f =>
+            Ui.Answer("frmtoolbox", f =>
             {
+                Ui.Click(f, button);
                 if (column == null)
                 {
+                    // Closed by the next tick, as a user would, once the window has refused
+                    // the close its button asked for.
                     Ui.Answer("frmtoolbox", t => t.Close());
-                    f.Owner.Tag = null;
-                    Ui.Click(f, "Cancel");
-                    return;
+                    f.Tag = null;
                 }
+            });
+            Ui.Answer("ColumnName", f =>
+            {
                 Ui.Find<TextBox>(f).Text = column;
-                Ui.Click(f, "OK");
+                Ui.Click(f, column == null ? "Cancel" : "OK");
             });
             Ui.ClickPage(form, e => e.innerText == text && e.tagName == "A");
             Ui.PumpUntil(() => !GlobalVariables.IsBusy && !Application.OpenForms.Cast<Form>().Any(f => f is frmtoolbox));
@@ -38,7 +41,7 @@ namespace DataScraper.Tests
 
         static void AnswerFileDialog(string path, string button)
         {
-            Ui.Answer("DialogForm", f => { Ui.Find<ComboBox>(f).Text = path; Ui.Click(f, button); });
+            Ui.Answer("DialogForm", f => { Ui.Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path; Ui.Click(f, button); });
         }
 
         [Fact]

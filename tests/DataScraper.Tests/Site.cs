@@ -30,7 +30,7 @@ namespace DataScraper.Tests
             Process server = Start("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + Root);
             Url = "http://localhost:" + port + "/";
             WaitFor(port);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => server.Kill();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
         }
 
         static string List(int first, string pager)

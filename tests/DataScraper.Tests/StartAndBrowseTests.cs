@@ -77,7 +77,7 @@ namespace DataScraper.Tests
                 Ui.Call(form, "deleteToolStripMenuItem_Click", null, EventArgs.Empty);
                 links.Load(MainVariables.linksXml);
                 Assert.Equal(0, links.DocumentElement.ChildNodes.Count);
-                Assert.Equal(0, favourites.DropDownItems.Count);
+                Assert.Empty(favourites.DropDownItems);
             }
         }
     }

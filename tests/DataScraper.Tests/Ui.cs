@@ -18,8 +18,18 @@ namespace DataScraper.Tests
     static class Ui
     {
         static readonly Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>();
+        /// <summary>
+        /// A timer ticks only on the thread that made it, and tests run on several threads.
+        /// </summary>
+        [ThreadStatic]
         static Timer timer;
         public static readonly List<string> Seen = new List<string>();
+
+        static Ui()
+        {
+            // Without a handler, Mono ends every form on an exception in a message handler.
+            Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
+        }
 
         /// <summary>
         /// Every dialog of the named type (a MessageBox is "MessageBoxForm") that opens from now on
@@ -30,8 +40,6 @@ namespace DataScraper.Tests
             answers[typeName] = answer;
             if (timer == null)
             {
-                // Without a handler, Mono ends every form on an exception in a message handler.
-                Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
                 timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
@@ -41,7 +49,7 @@ namespace DataScraper.Tests
                         if (f.Visible && f.Tag as string != "answered" && answers.ContainsKey(name))
                         {
                             f.Tag = "answered";
-                            Seen.Add(name + ": " + f.Text + " " + string.Join("|", Texts(f)));
+                            Seen.Add(name + ": " + f.Text + " " + string.Join("|", Texts(f)) + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
                             Action<Form> answer = answers[name];
                             // Run from the form's message loop, so that a dialog it opens is
                             // answered too.
