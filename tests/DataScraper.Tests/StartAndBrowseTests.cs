@@ -56,6 +56,7 @@ namespace DataScraper.Tests
             {
                 Ui.Open(form, url);
                 Ui.Call(form, "btn_addbookmark_Click", null, EventArgs.Empty);
+                ((ToolStripDropDownButton)Ui.Get(form, "DropDownFavSite")).HideDropDown();
             }
             using (mainFrm form = Ui.StartMainForm())
             {
