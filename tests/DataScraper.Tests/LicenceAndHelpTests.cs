@@ -50,7 +50,11 @@ namespace DataScraper.Tests
             }
             finally
             {
-                server.Kill();
+                // Exited at once when the licence server of a running program holds the port.
+                if (!server.HasExited)
+                {
+                    server.Kill();
+                }
             }
         }
 
