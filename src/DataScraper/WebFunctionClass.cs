@@ -14,6 +14,12 @@ namespace DataScraper
     public class WebFunctionClass
     {
         /// <summary>
+        /// Read at the first licence request, at start: under Mono, once System.Web's
+        /// HttpUtility has run (a link capture), the application's settings read as empty.
+        /// </summary>
+        private static readonly string LicenseServer = ConfigurationManager.AppSettings["LicenseServer"];
+
+        /// <summary>
         /// A licence server reply. Status is "OK" when the request was granted; Data holds the
         /// device id, or for a registered copy "REGISTERED TO ..." as device id|activation code|build.
         /// </summary>
@@ -47,7 +53,7 @@ namespace DataScraper
                 {
                     client.Encoding = Encoding.UTF8;
                     client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                    return client.UploadString(ConfigurationManager.AppSettings["LicenseServer"] + url, JsonConvert.SerializeObject(obj));
+                    return client.UploadString(LicenseServer + url, JsonConvert.SerializeObject(obj));
                 }
             }
             catch (Exception ex)
