@@ -14,7 +14,7 @@ namespace DataScraper.Tests
         static readonly string TaskStore = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler");
 
         [Fact]
-        public void NewSavesAndRegistersATaskAndDeleteRemovesBoth()
+        public void NewSavesAndRegistersATaskEditChangesItAndDeleteRemovesBoth()
         {
             string name = "shop" + Guid.NewGuid().ToString("N").Substring(0, 6);
             string taskFile = Path.Combine(MainVariables.TasksFolderPath.Replace('\\', '/'), name + ".xml");
@@ -36,6 +36,16 @@ namespace DataScraper.Tests
                     Assert.True(File.Exists(taskFile));
                     Assert.Contains(name, new TaskService().RootFolder.Tasks.Select(t => t.Name));
                     Assert.Contains("-TASK " + name, File.ReadAllText(Path.Combine(TaskStore, name + ".xml")));
+
+                    list.Items.Cast<ListViewItem>().First(i => i.Text == name + ".xml").Selected = true;
+                    Ui.Answer("scheduler", s =>
+                    {
+                        Assert.Equal("/tmp/shop.xml", ((TextBox)Ui.Get(s, "txt_config")).Text);
+                        ((NumericUpDown)Ui.Get(s, "num_pages")).Value = 5;
+                        Ui.Click(s, "Save");
+                    });
+                    Ui.Click(f, "Edit");
+                    Assert.Contains("<Pages>5</Pages>", File.ReadAllText(taskFile));
 
                     list.Items.Cast<ListViewItem>().First(i => i.Text == name + ".xml").Selected = true;
                     Ui.Click(f, "Delete");

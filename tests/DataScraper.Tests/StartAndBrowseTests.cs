@@ -81,5 +81,31 @@ namespace DataScraper.Tests
                 Assert.Empty(favourites.DropDownItems);
             }
         }
+
+        [Fact]
+        public void SettingsRemovesASavedLinkAndTheMenuFollows()
+        {
+            File.Delete(MainVariables.linksXml);
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                Ui.Open(form, Site.Url + "d1.html");
+                Ui.Call(form, "btn_addbookmark_Click", null, EventArgs.Empty);
+                Ui.Open(form, Site.Url + "d2.html");
+                Ui.Call(form, "btn_addbookmark_Click", null, EventArgs.Empty);
+                ToolStripDropDownButton favourites = (ToolStripDropDownButton)Ui.Get(form, "DropDownFavSite");
+                favourites.HideDropDown();
+
+                Ui.Answer("frmSettings", f =>
+                {
+                    ListBox links = Ui.Find<ListBox>(f);
+                    links.SelectedItem = Site.Url + "d1.html";
+                    Ui.Click(f, "Remove");
+                    Assert.Equal(new object[] { Site.Url + "d2.html" }, links.Items.Cast<object>());
+                    Ui.Click(f, "Close");
+                });
+                Ui.Call(form, "settingCall");
+                Assert.Equal(new[] { Site.Url + "d2.html" }, favourites.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+        }
     }
 }

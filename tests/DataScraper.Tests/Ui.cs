@@ -24,6 +24,20 @@ namespace DataScraper.Tests
         [ThreadStatic]
         static Timer timer;
         public static readonly List<string> Seen = new List<string>();
+        static readonly List<Exception> failures = new List<Exception>();
+
+        /// <summary>
+        /// An assertion that failed inside an answer fails the test here.
+        /// </summary>
+        static void Rethrow()
+        {
+            if (failures.Count > 0)
+            {
+                Exception first = failures[0];
+                failures.Clear();
+                throw new Exception("an answer failed", first);
+            }
+        }
 
         static Ui()
         {
@@ -53,7 +67,18 @@ namespace DataScraper.Tests
                             Action<Form> answer = answers[name];
                             // Run from the form's message loop, so that a dialog it opens is
                             // answered too.
-                            f.BeginInvoke(new MethodInvoker(() => answer(f)));
+                            f.BeginInvoke(new MethodInvoker(() =>
+                            {
+                                try
+                                {
+                                    answer(f);
+                                }
+                                catch (Exception ex)
+                                {
+                                    failures.Add(ex);
+                                    f.Close();
+                                }
+                            }));
                         }
                     }
                 };
@@ -91,6 +116,7 @@ namespace DataScraper.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done())
             {
+                Rethrow();
                 Assert.True(DateTime.Now < end, "timed out");
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
@@ -114,7 +140,9 @@ namespace DataScraper.Tests
 
         public static object Call(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+            object result = o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+            Rethrow();
+            return result;
         }
 
         /// <summary>
