@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -106,12 +108,26 @@ namespace DataScraper
             // The name comes from the assembly, so renaming the assembly changes which copies
             // count as one application.
             System.Threading.Mutex mutex = new System.Threading.Mutex(true, mutexName, out firstInstance);
+            // Mono does not share named mutexes between processes, so the first instance also
+            // leaves its process id and start time in a file; that process, while it runs, counts.
+            string idFile = Path.Combine(Path.GetTempPath(), mutexName + ".pid");
+            Process own = Process.GetCurrentProcess();
+            try
+            {
+                string[] running = File.ReadAllText(idFile).Split(' ');
+                DateTime started = Process.GetProcessById(Convert.ToInt32(running[0])).StartTime;
+                // Mono works the start time out again on each read, a little apart each time.
+                firstInstance = firstInstance && Math.Abs((started - new DateTime(Convert.ToInt64(running[1]))).TotalSeconds) > 1;
+            }
+            catch
+            { }
             if (!firstInstance)
             {
                 mutex.Close();
                 MessageBox.Show("An Instance of the Application is already running.");
                 return;
             }
+            File.WriteAllText(idFile, own.Id + " " + own.StartTime.Ticks);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try

@@ -114,7 +114,6 @@ namespace DataScraper
             // 
             resources.ApplyResources(this.btn_click, "btn_click");
             this.btn_click.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btn_click.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btn_click.FlatAppearance.BorderColor = System.Drawing.Color.SteelBlue;
             this.btn_click.FlatAppearance.MouseDownBackColor = System.Drawing.Color.WhiteSmoke;
             this.btn_click.FlatAppearance.MouseOverBackColor = System.Drawing.Color.WhiteSmoke;

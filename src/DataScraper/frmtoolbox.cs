@@ -293,9 +293,7 @@ namespace DataScraper
 
         private void btn_click_MouseClick(object sender, MouseEventArgs e)
         {
-            // The button carries DialogResult OK. Clearing CloseForm keeps the window open while
-            // the menu is shown.
-            CloseForm = false;
+            // The button carries no DialogResult, so the window stays open while the menu is shown.
             moreoptions.Show(btn_click, e.X, e.Y);
         }
 

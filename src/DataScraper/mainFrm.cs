@@ -760,13 +760,14 @@ namespace DataScraper
                 }
                 catch { }
             }));
-            // The dialog created below loads resources for this thread's UI culture.
-            System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalVariables.DefaultLanguage);
-            DataScraper.frmtoolbox frm = new frmtoolbox(this);
             lsv_capturedData.Invoke(new MethodInvoker(delegate
             {
                 try
                 {
+                    // The dialog is made on the UI thread that shows it, so its menu is drawn, and
+                    // loads resources for that thread's UI culture.
+                    System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalVariables.DefaultLanguage);
+                    DataScraper.frmtoolbox frm = new frmtoolbox(this);
                     // Any result other than OK cancels the capture: the busy flag is released,
                     // this worker is aborted and no entry is added.
                     if (frm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
@@ -1405,9 +1406,9 @@ namespace DataScraper
                 lsv_capturedData.Invoke(new MethodInvoker(delegate
                 {   try
                     {
-                        // Filtering and grid updates apply only to value types; FOLLOW, MULTIPLE
-                        // and CLICK add no cells here.
-                        if (MainVariables.CaptureType != "FOLLOW" && MainVariables.CaptureType != "MULTIPLE" && MainVariables.CaptureType != "CLICK")
+                        // Filtering and grid updates apply only to value types with a column;
+                        // FOLLOW, MULTIPLE, CLICK and an empty column name add no cells here.
+                        if (MainVariables.CaptureType != "FOLLOW" && MainVariables.CaptureType != "MULTIPLE" && MainVariables.CaptureType != "CLICK" && MainVariables.ColumnName != "")
                         {
 
                             // Order matters: the text filter cuts first, then URL, number and
@@ -2201,6 +2202,9 @@ namespace DataScraper
                             {
                                 try
                                 {
+                                    // Opens the followed link, so the entries marked as following
+                                    // are captured on that page.
+                                    BrowserNavigation(MainVariables.ScrapData, false);
                                 }
                                 catch { }
 

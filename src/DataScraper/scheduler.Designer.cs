@@ -140,9 +140,19 @@ namespace DataScraper
             0,
             0,
             0});
+            this.num_pages.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
             this.num_pages.Name = "num_pages";
             this.num_pages.Size = new System.Drawing.Size(80, 20);
             this.num_pages.TabIndex = 5;
+            this.num_pages.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
             // 
             // lbl_repeat
             // 

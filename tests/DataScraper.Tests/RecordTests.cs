@@ -16,10 +16,11 @@ namespace DataScraper.Tests
         /// Clicks the element in the page, presses the capture button and names the column; a
         /// null name cancels the column name and closes the capture window.
         /// </summary>
-        static void Capture(mainFrm form, string text, string button, string column)
+        static void Capture(mainFrm form, string text, string button, string column, Action<Form> options = null)
         {
             Ui.Answer("frmtoolbox", f =>
             {
+                options?.Invoke(f);
                 Ui.Click(f, button);
                 if (column == null)
                 {
@@ -79,6 +80,60 @@ namespace DataScraper.Tests
                 Assert.Equal(Titles, Ui.Column(form.lsv_capturedData, 0));
                 Assert.Equal(Site.Url + "d3.html", form.lsv_capturedData.Items[2].SubItems[1].Text);
                 Ui.PumpUntil(() => !GlobalVariables.IsBusy);
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The Capture window's "More Options..." clicked as a user clicks it, then the marker
+        /// option: the window stays open, and the marker applies to every similar element.
+        /// </summary>
+        static void Marker(Form f)
+        {
+            Button more = (Button)Ui.Get(f, "btn_click");
+            more.PerformClick();
+            Ui.Call(more, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Equal(DialogResult.None, f.DialogResult);
+            ContextMenuStrip menu = (ContextMenuStrip)Ui.Get(f, "moreoptions");
+            Assert.True(menu.Visible);
+            menu.Items[2].PerformClick();
+            menu.Close();
+            ((TextBox)Ui.Get(f, "txt_regex")).Text = "Item *";
+            Ui.Click(f, "Apply");
+            Assert.Equal("1", ((TextBox)Ui.Get(f, "txt_capture")).Text);
+            Assert.True(f.Visible);
+        }
+
+        [Fact]
+        public void AMarkerOptionCutsEveryValueAndAnEmptyColumnNameAddsNoCells()
+        {
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                MainVariables.RefreshVariables();
+                Ui.Open(form, Site.Url + "list.html");
+                Ui.Call(form, "btn_startConfig_Click", null, EventArgs.Empty);
+                Capture(form, "Item 1", "Capture Text", "Number", Marker);
+                Capture(form, "Item 1", "Capture Text", "");
+                Capture(form, "Item 1", "Capture Link", "Link");
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Number", "Link" }, form.lsv_capturedData.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(new[] { "1", "2", "3" }, Ui.Column(form.lsv_capturedData, 0));
+                Assert.Equal(new[] { "d1.html", "d2.html", "d3.html" }.Select(p => Site.Url + p), Ui.Column(form.lsv_capturedData, 1));
+                Assert.Equal("Item *", MainVariables.Config[0].RegEXEpression);
+            }
+        }
+
+        [Fact]
+        public void OpeningAConfigurationOpensItsFollowedLinkForTheFollowingEntries()
+        {
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                AnswerFileDialog(MineTests.ShopConfig(), "Open");
+                Ui.Call(form, "btn_openconfig_Click", null, EventArgs.Empty);
+                Ui.PumpUntil(() => !((System.Threading.Thread)Ui.Get(form, "DataScrapThread")).IsAlive);
+                Assert.Equal(new[] { "Detail 1", "  ---  ", "  ---  " }, Ui.Column(form.lsv_capturedData, 1));
+                Assert.Equal(Site.Url + "list.html", form.browser.Url.AbsoluteUri);
                 Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
             }
         }

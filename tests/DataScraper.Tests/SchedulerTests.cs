@@ -27,13 +27,17 @@ namespace DataScraper.Tests
                         ((TextBox)Ui.Get(s, "txt_name")).Text = name;
                         ((TextBox)Ui.Get(s, "txt_config")).Text = "/tmp/shop.xml";
                         ((TextBox)Ui.Get(s, "txt_result")).Text = "/tmp/shop.csv";
-                        ((NumericUpDown)Ui.Get(s, "num_pages")).Value = 2;
+                        // Typed over the selected value, as a user types it.
+                        NumericUpDown pages = (NumericUpDown)Ui.Get(s, "num_pages");
+                        TextBox typed = Ui.Find<TextBox>(pages);
+                        typed.SelectAll();
+                        typed.SelectedText = "2";
                         Ui.Click(s, "Save");
                     });
                     Ui.Click(f, "New");
                     ListView list = Ui.Find<ListView>(f);
                     Assert.Contains(name + ".xml", list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                    Assert.True(File.Exists(taskFile));
+                    Assert.Contains("<Pages>2</Pages>", File.ReadAllText(taskFile));
                     Assert.Contains(name, new TaskService().RootFolder.Tasks.Select(t => t.Name));
                     Assert.Contains("-TASK " + name, File.ReadAllText(Path.Combine(TaskStore, name + ".xml")));
 
