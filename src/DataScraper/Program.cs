@@ -29,9 +29,9 @@ namespace DataScraper
                         {
                             if ((i + 1) <= k && !args[i + 1].StartsWith("-"))
                             {
-                                 // Convert.ToBoolean accepts only "True" or "False" in any letter
-                                 // case; other text throws here, before any form exists.
-                                 GlobalVariables.SLOG = System.Convert.ToBoolean(args[i + 1]);
+                                 // Only "True" or "False" in any letter case is read; other text
+                                 // leaves the log off.
+                                 bool.TryParse(args[i + 1], out GlobalVariables.SLOG);
                                 // Step past the value this switch consumed; the loop end adds one
                                 // more.
                                 i += 1;
@@ -85,7 +85,7 @@ namespace DataScraper
 
             }
 
-            if (defaultLanguage == null)
+            if (string.IsNullOrEmpty(defaultLanguage))
                 defaultLanguage = "en";
             // Read later when worker threads set their UI culture.
             GlobalVariables.DefaultLanguage = defaultLanguage;
@@ -146,6 +146,8 @@ namespace DataScraper
                     // Run without a form keeps the message loop alive after mainFrm closes; only
                     // Application.Exit or ExitThread ends it.
                     Application.Run();
+                    // Keeps the mutex from being collected, and so released, while the program runs.
+                    GC.KeepAlive(mutex);
                 }
                 else
                 {

@@ -348,7 +348,7 @@ namespace DataScraper
                     SiblingsElementCollection = (IHTMLElementCollection)MainVariables.ActiveElement.parentElement.parentElement.children;
                 }
                 // IndexNumber walks the children in order and restarts at the first one past the
-                // end. With three children, clicks show 0, 1, 2, then 0.
+                // end. With three children, clicks show 0, 1, 2, then 0, 1.
                 if (IndexNumber < SiblingsElementCollection.length)
                 {
                     SiblingsElement = (IHTMLElement)SiblingsElementCollection.item(IndexNumber, Type.Missing);
@@ -368,6 +368,7 @@ namespace DataScraper
                     {
                         txt_capture.Text = SiblingsElement.innerText;
                     }
+                    IndexNumber++;
                 }
             }
             
@@ -408,7 +409,7 @@ namespace DataScraper
                     if (RemoveExpCharacter > 0)
                         content = content.Substring(0, RemoveExpCharacter);
 
-                    content = content.Replace(MainVariables.RegEXString, "");
+                    content = content.Replace(MainVariables.RegEXString.Replace("*", ""), "");
                 }
                 else
                 {

@@ -1195,7 +1195,8 @@ namespace DataScraper
         /// <summary>
         /// Makes ColumnName unique by a numeric suffix, then adds it to the grid, lstListview and
         /// dt. Columns are checked in order and the name is renamed as it goes: with "Price" and
-        /// "Price-2" present, "Price" becomes "Price-2" and then "Price-3".
+        /// "Price-2" present, "Price" becomes "Price-2" and then "Price-3". The columns are checked
+        /// again until a pass renames nothing, since a renamed name can clash with an earlier one.
         /// </summary>
         internal void SetColumnName()
         {
@@ -1203,6 +1204,10 @@ namespace DataScraper
             {
                 try
                 {
+                    string checkedName;
+                    do
+                    {
+                    checkedName = MainVariables.ColumnName;
                     foreach (ColumnHeader i in lsv_capturedData.Columns)
                     {
                         Application.DoEvents();
@@ -1223,6 +1228,7 @@ namespace DataScraper
                             }
                         }
                     }
+                    } while (checkedName != MainVariables.ColumnName);
                     lsv_capturedData.Columns.Add(MainVariables.ColumnName);
                     lsv_capturedData.Columns[lsv_capturedData.Columns.Count-1].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
                     lstListview.Columns.Add((MainVariables.ColumnName));
@@ -1313,13 +1319,15 @@ namespace DataScraper
                     if (ScrapElement.innerText != null)
                     {
                         MainVariables.ScrapData = ScrapElement.innerText.Trim();
-                        // For TEXT captures, the href of the first <a> inside the element is also
-                        // collected in lstLink.
+                        // For TEXT captures, the href of the first <a> with an href inside the
+                        // element is also collected in lstLink.
                         if (ScrapElement.outerHTML.ToString().Contains("href"))
                         {
                             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                             doc.LoadHtml(ScrapElement.outerHTML);
-                            lstLink.Add(doc.DocumentNode.SelectSingleNode("//a").Attributes["href"].Value);
+                            HtmlAgilityPack.HtmlNode anchor = doc.DocumentNode.SelectSingleNode("//a[@href]");
+                            if (anchor != null)
+                                lstLink.Add(anchor.Attributes["href"].Value);
                         }
                     }
                 }
@@ -1558,7 +1566,7 @@ namespace DataScraper
         void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This requires SecurityPermissionFlag.UnmanagedCode
-            browser.Document.ExecCommand("Cut", false, null);
+            browser.Document.ExecCommand("Copy", false, null);
         }
 
         void pasteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1836,7 +1844,8 @@ namespace DataScraper
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 MainVariables.ConfigXml = saveFileDialog1.FileName;
-                XmlTextWriter writer = new XmlTextWriter(MainVariables.ConfigXml,null);
+                using (XmlTextWriter writer = new XmlTextWriter(MainVariables.ConfigXml,null))
+                {
                 writer.WriteStartDocument(); 
                 writer.WriteStartElement("Configuration");
                 writer.WriteStartElement("Info");
@@ -1894,9 +1903,13 @@ namespace DataScraper
             writer.WriteEndElement();
             writer.WriteEndElement();
             writer.Close();
+                }
             }
                         }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
                     }finally
                     {
                         GlobalVariables.IsBusy = false; 
@@ -1909,12 +1922,12 @@ namespace DataScraper
         /// </summary>
         private void btn_openconfig_Click(object sender, EventArgs e)
         {
+            if (CheckIsBusy())
+            {
+                return;
+            }
             try
             {
-                if (CheckIsBusy())
-                {
-                    return;
-                }
                 if (MainVariables.ShedularArg == "")
                 {
                     openFileDialog1.Filter = "XML Files(*.xml)|*.xml";
@@ -2007,7 +2020,9 @@ namespace DataScraper
             }
             finally
             {
-                GlobalVariables.IsBusy = false;
+                // A started load keeps the busy flag; ReadConfigFile frees it.
+                if (DataScrapThread == null || !DataScrapThread.IsAlive)
+                    GlobalVariables.IsBusy = false;
                 // Unattended run: leave configuration mode, pause 2 s, run mining, then close;
                 // FormClosing then ends the process.
                 if (MainVariables.ShedularArg != "")
@@ -2258,7 +2273,7 @@ namespace DataScraper
                 {
                     if (nextindexoflocalstring > 0)
                         storelocal = storelocal.Substring(0, nextindexoflocalstring);
-                    storelocal = storelocal.Replace(MainVariables.RegEXString, "");
+                    storelocal = storelocal.Replace(MainVariables.RegEXString.Replace("*", ""), "");
 
                 }
                 else

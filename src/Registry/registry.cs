@@ -22,6 +22,7 @@ namespace Registry
         {
             RegistryKey regkeyAppRoot = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(prodKey, RegistryKeyPermissionCheck.Default);
             regkeyAppRoot.SetValue("install_dir", prodDir);
+            regkeyAppRoot.Close();
         }
     public static void WriteMyRegistryhwid(string hardwareid)
         {
@@ -33,12 +34,14 @@ namespace Registry
         {
             RegistryKey regkeyAppRoot = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(prodKey, RegistryKeyPermissionCheck.Default);
             regkeyAppRoot.SetValue("islaunched", islaunched);
+            regkeyAppRoot.Close();
         }
 
         public static void WriteMyRegistryprodversion(string prodversion)
         {
             RegistryKey regkeyAppRoot = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(prodKey, RegistryKeyPermissionCheck.Default);
             regkeyAppRoot.SetValue("prodversion", prodversion);
+            regkeyAppRoot.Close();
         }
 
 

@@ -76,6 +76,8 @@ namespace DataScraper.Tests
             {
                 AnswerFileDialog(file, "Open");
                 Ui.Call(form, "btn_openconfig_Click", null, EventArgs.Empty);
+                // The load holds the busy flag, so a second Open or a page click waits.
+                Assert.True(GlobalVariables.IsBusy);
                 Ui.PumpUntil(() => form.lsv_capturedData.Items.Count == 3 && form.lsv_capturedData.Items[2].SubItems.Count == 2);
                 Assert.Equal(Titles, Ui.Column(form.lsv_capturedData, 0));
                 Assert.Equal(Site.Url + "d3.html", form.lsv_capturedData.Items[2].SubItems[1].Text);
@@ -121,6 +123,25 @@ namespace DataScraper.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, Ui.Column(form.lsv_capturedData, 0));
                 Assert.Equal(new[] { "d1.html", "d2.html", "d3.html" }.Select(p => Site.Url + p), Ui.Column(form.lsv_capturedData, 1));
                 Assert.Equal("Item *", MainVariables.Config[0].RegEXEpression);
+            }
+        }
+
+        [Fact]
+        public void ARepeatedColumnNameGetsAFreeNumberAndTextMentioningHrefIsCaptured()
+        {
+            File.WriteAllText(Path.Combine(Site.Root, "tips.html"), "<html><body><ul><li><a name=\"t1\">The href attribute</a></li><li><a name=\"t2\">The src attribute</a></li></ul></body></html>");
+            using (mainFrm form = Ui.StartMainForm())
+            {
+                MainVariables.RefreshVariables();
+                Ui.Open(form, Site.Url + "tips.html");
+                Ui.Call(form, "btn_startConfig_Click", null, EventArgs.Empty);
+                Capture(form, "The href attribute", "Capture Text", "Tip-2");
+                Capture(form, "The href attribute", "Capture Text", "Tip");
+                Capture(form, "The href attribute", "Capture Text", "Tip");
+                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "Tip-2", "Tip", "Tip-3" }, form.lsv_capturedData.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                Assert.Equal(new[] { "The href attribute", "The src attribute" }, Ui.Column(form.lsv_capturedData, 2));
             }
         }
 
