@@ -53,7 +53,7 @@ namespace DataScraper.Tests
         }
 
         [Fact]
-        public void SavedCsvHoldsEveryRow()
+        public void SavedCsvAndTxtHoldEveryRow()
         {
             using (mainFrm form = Ui.StartMainForm())
             {
@@ -66,6 +66,8 @@ namespace DataScraper.Tests
                 string file = Path.Combine(Path.GetTempPath(), "ds-" + Guid.NewGuid().ToString("N") + ".csv");
                 form.SaveResult(file);
                 Assert.Equal(new[] { "Title,Price,", "'Item 1,'1 1,", "'Item 2,'1 2,", "'Item 3,'1 3," }, File.ReadAllLines(file));
+                form.SaveResult(Path.ChangeExtension(file, ".txt"));
+                Assert.Equal(new[] { "Title,Price,", "Item 1,1 1,", "Item 2,1 2,", "Item 3,1 3," }, File.ReadAllLines(Path.ChangeExtension(file, ".txt")));
             }
         }
 

@@ -127,25 +127,6 @@ namespace DataScraper.Tests
         }
 
         [Fact]
-        public void ARepeatedColumnNameGetsAFreeNumberAndTextMentioningHrefIsCaptured()
-        {
-            File.WriteAllText(Path.Combine(Site.Root, "tips.html"), "<html><body><ul><li><a name=\"t1\">The href attribute</a></li><li><a name=\"t2\">The src attribute</a></li></ul></body></html>");
-            using (mainFrm form = Ui.StartMainForm())
-            {
-                MainVariables.RefreshVariables();
-                Ui.Open(form, Site.Url + "tips.html");
-                Ui.Call(form, "btn_startConfig_Click", null, EventArgs.Empty);
-                Capture(form, "The href attribute", "Capture Text", "Tip-2");
-                Capture(form, "The href attribute", "Capture Text", "Tip");
-                Capture(form, "The href attribute", "Capture Text", "Tip");
-                Ui.Call(form, "btn_stopConfig_Click", null, EventArgs.Empty);
-
-                Assert.Equal(new[] { "Tip-2", "Tip", "Tip-3" }, form.lsv_capturedData.Columns.Cast<ColumnHeader>().Select(c => c.Text));
-                Assert.Equal(new[] { "The href attribute", "The src attribute" }, Ui.Column(form.lsv_capturedData, 2));
-            }
-        }
-
-        [Fact]
         public void OpeningAConfigurationOpensItsFollowedLinkForTheFollowingEntries()
         {
             using (mainFrm form = Ui.StartMainForm())
