@@ -725,6 +725,20 @@ namespace DataScraper
         }
 
         /// <summary>
+        /// Application.DoEvents for the code that also runs on the worker threads. There .NET pumps
+        /// nothing, while Mono handles the UI thread's window events alongside that thread and
+        /// fails at random (a capture or an opened configuration then stops), so only the UI
+        /// thread pumps.
+        /// </summary>
+        private void DoEvents()
+        {
+            if (!lsv_capturedData.InvokeRequired)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
         /// Test-and-set of the shared busy flag: true means another operation runs; otherwise the
         /// flag is claimed and false returned. The check and set are two steps with no lock; every
         /// caller shown runs on the UI thread.
@@ -931,7 +945,7 @@ namespace DataScraper
             i = 0;
             foreach (IHTMLElement po in PreparedList)
             {
-                Application.DoEvents();
+                DoEvents();
                 lsv_capturedData.Invoke(new MethodInvoker(delegate
                 {
                     try
@@ -988,7 +1002,7 @@ namespace DataScraper
             // starting with every element that has the first segment's tag.
             for (int g = 1; g <= MainVariables.ArrayofGlobalXpath.Length - 1; g++)
             {
-                Application.DoEvents();
+                DoEvents();
                 Selectedpoints.Clear();
                 int listviewitemcount = 0;
                 lsv_capturedData.Invoke(new MethodInvoker(delegate
@@ -1008,11 +1022,11 @@ namespace DataScraper
                 }
                 foreach (IHTMLElement i in PreparedList)
                 {
-                    Application.DoEvents();
+                    DoEvents();
                     mshtml.IHTMLElementCollection Childrens = (mshtml.IHTMLElementCollection)i.children;
                     foreach (IHTMLElement lp in Childrens)
                     {
-                        Application.DoEvents();
+                        DoEvents();
                         string tagnames = lp.tagName.ToUpper();
                         string tagnameswithindexes = RemoveClassAndIndex(MainVariables.ArrayofGlobalXpath[g]).ToUpper();
                         // n counts earlier siblings with the same tag, found by sourceIndex, the
@@ -1021,7 +1035,7 @@ namespace DataScraper
                         int count = 0;
                         foreach (IHTMLElement ip in Parents)
                         {
-                            Application.DoEvents();
+                            DoEvents();
                             int pArents = ip.sourceIndex;
                             int p = lp.sourceIndex;
                             if (pArents == p)
@@ -1053,7 +1067,7 @@ namespace DataScraper
 
                                 foreach (IHTMLElement ix in Chds)
                                 {
-                                    Application.DoEvents();
+                                    DoEvents();
                                     int Children = ix.sourceIndex;
                                     int p = i.sourceIndex;
                                     if (Children == p)
@@ -1104,7 +1118,7 @@ namespace DataScraper
                     {
                         foreach(IHTMLElement numerator in Tempsliders)
                         {
-                            Application.DoEvents();
+                            DoEvents();
                             Selectedpoints.Add(numerator);
                         }
                     }
@@ -1112,7 +1126,7 @@ namespace DataScraper
                     {
                         foreach (IHTMLElement numerator in TempSelected)
                         {
-                            Application.DoEvents();
+                            DoEvents();
                             Selectedpoints.Add(numerator);
                         }
                         
@@ -1136,7 +1150,7 @@ namespace DataScraper
                 PreparedList.Clear();
                 foreach (IHTMLElement il in Selectedpoints)
                 {
-                    Application.DoEvents();
+                    DoEvents();
                     PreparedList.Add(il);
                 }
             }
@@ -1155,7 +1169,7 @@ namespace DataScraper
             {
                 for (int i = 1; i < totalrowcount; i++)
                 {
-                    Application.DoEvents();
+                    DoEvents();
                     if (lsv_capturedData.Items[0].SubItems.Count - 1 != lsv_capturedData.Items[i].SubItems.Count - 1)
                     {
                         lsv_capturedData.Items[i].SubItems.Add("  ---  ");
@@ -1250,7 +1264,7 @@ namespace DataScraper
 
             while (LocalActiveElement.parentElement != null && LocalActiveElement.tagName != null)
             {
-                Application.DoEvents();
+                DoEvents();
                 string tagname = LocalActiveElement.tagName;
                 string classname = LocalActiveElement.className;
                 mshtml.IHTMLElementCollection Parents = (mshtml.IHTMLElementCollection)LocalActiveElement.parentElement.children;
@@ -1259,7 +1273,7 @@ namespace DataScraper
                 // sourceIndex, its position in document order.
                 foreach (IHTMLElement i in Parents)
                 {
-                    Application.DoEvents();
+                    DoEvents();
                     int pArents = i.sourceIndex;
                     int p = LocalActiveElement.sourceIndex;
                     if (pArents == p)
@@ -1292,7 +1306,7 @@ namespace DataScraper
             // separator follows the last segment (i == 1).
             for (int i = getlocals.Length - 1; i >= 0; i--)
             {
-                Application.DoEvents();
+                DoEvents();
                 if (getlocals[i] != "")
                 {
                     XpathString += getlocals[i];
@@ -1342,7 +1356,7 @@ namespace DataScraper
                              try
                              {
                                  ScrapElement.click();
-                                 Application.DoEvents();
+                                 DoEvents();
                              }
                              catch { }
                          }));
@@ -2055,9 +2069,9 @@ namespace DataScraper
                     XmlNodeList nodes = doc.SelectNodes("Configuration/Info/MainURLs/URL");
                     foreach (XmlNode node in nodes)
                     {
-                        Application.DoEvents();
+                        DoEvents();
                         MainVariables.MainUrls.Add(node.InnerText);
-                        Application.DoEvents();
+                        DoEvents();
                     }
                     lsv_capturedData.Invoke(new MethodInvoker(delegate
                     {
@@ -2074,7 +2088,7 @@ namespace DataScraper
                     nodes = doc.SelectNodes("Configuration/Info/Captured");
                     foreach (XmlNode node in nodes)
                     {
-                        Application.DoEvents();
+                        DoEvents();
                         MainVariables.GlobalXpath = node["Xpath"].InnerText;
                         MainVariables.CaptureType = node["Type"].InnerText;
                         MainVariables.ColumnName = node["ColumnName"].InnerText;
