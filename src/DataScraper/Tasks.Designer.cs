@@ -1,22 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
-using HtmlAgilityPack;
-using System.Drawing;
-using Microsoft.Win32;
-using System.DirectoryServices;
-using Microsoft.Win32.TaskScheduler;
-using Newtonsoft.Json;
-using System.Web;
-using Newtonsoft.Json.Linq;
-using SHDocVw;
-using mshtml;
-using System.Runtime;
-using System.Security.Principal;
-using System.Management;
-using System.Data.Odbc;
-using System.Security.Cryptography;
 namespace DataScraper
 {
     partial class Tasks

@@ -1,20 +1,7 @@
 using System;
 using System.Windows.Forms;
-using HtmlAgilityPack;
 using System.IO;
-using Microsoft.Win32;
-using System.DirectoryServices;
 using Microsoft.Win32.TaskScheduler;
-using Newtonsoft.Json;
-using System.Web;
-using Newtonsoft.Json.Linq;
-using SHDocVw;
-using mshtml;
-using System.Runtime;
-using System.Security.Principal;
-using System.Management;
-using System.Data.Odbc;
-using System.Security.Cryptography;
 namespace DataScraper
 {
     public partial class Tasks : Form
