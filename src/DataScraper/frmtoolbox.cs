@@ -117,7 +117,7 @@ namespace DataScraper
                     MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                     foreach (Match k in matches)
                     {
-                        MainVariables.MatchString += k.Value.ToString();
+                        MainVariables.MatchString += k.Value;
                         // Only the first match is kept.
                         break;
                     }
@@ -242,7 +242,7 @@ namespace DataScraper
                         MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                         foreach (Match k in matches)
                         {
-                            txt_capture.Text += k.Value.ToString();
+                            txt_capture.Text += k.Value;
                             break;
                         }
                     }
@@ -328,7 +328,7 @@ namespace DataScraper
                         MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
                         foreach (Match k in matches)
                         {
-                            txt_capture.Text += k.Value.ToString();
+                            txt_capture.Text += k.Value;
                             break;
                         }
                     }
@@ -457,7 +457,7 @@ namespace DataScraper
                 txt_capture.Text = "";
                 foreach (Match k in matches)
                 {
-                    txt_capture.Text += k.Value.ToString() + "  ";
+                    txt_capture.Text += k.Value + "  ";
                 }
             }
         }
@@ -473,7 +473,7 @@ namespace DataScraper
                 txt_capture.Text = "";
                 foreach (Match k in matches)
                 {
-                    txt_capture.Text += k.Value.ToString() +"  ";
+                    txt_capture.Text += k.Value +"  ";
                 }
             }
         }
@@ -502,7 +502,7 @@ namespace DataScraper
                 txt_capture.Text = "";
                 foreach (Match k in matches)
                 {
-                    txt_capture.Text += k.Value.ToString() + "  ";
+                    txt_capture.Text += k.Value + "  ";
                 }
             }
         }

@@ -647,7 +647,7 @@ namespace DataScraper
                 return "";
             Uri folderUri = new Uri(mainuri);
             Uri realtive = new Uri(folderUri, relativeUrl);
-            return realtive.ToString(); ;
+            return realtive.ToString();
         }
        /// <summary>
        /// Text before the first occurrence of a, or "" when a is absent. Example: Before("Price-3",
@@ -843,7 +843,7 @@ namespace DataScraper
                             MatchCollection get = Regex.Matches(MainVariables.ActiveElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
                             foreach (Match matched in get)
                             {
-                                MainVariables.MatchString +=matched.Value.ToString();
+                                MainVariables.MatchString +=matched.Value;
                                 break;
                             }
                         }
@@ -1245,7 +1245,7 @@ namespace DataScraper
                     } while (checkedName != MainVariables.ColumnName);
                     lsv_capturedData.Columns.Add(MainVariables.ColumnName);
                     lsv_capturedData.Columns[lsv_capturedData.Columns.Count-1].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
-                    lstListview.Columns.Add((MainVariables.ColumnName));
+                    lstListview.Columns.Add(MainVariables.ColumnName);
 					dt.Columns.Add(MainVariables.ColumnName);
                 }
                 catch { }
@@ -1335,7 +1335,7 @@ namespace DataScraper
                         MainVariables.ScrapData = ScrapElement.innerText.Trim();
                         // For TEXT captures, the href of the first <a> with an href inside the
                         // element is also collected in lstLink.
-                        if (ScrapElement.outerHTML.ToString().Contains("href"))
+                        if (ScrapElement.outerHTML.Contains("href"))
                         {
                             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                             doc.LoadHtml(ScrapElement.outerHTML);
@@ -1380,7 +1380,7 @@ namespace DataScraper
                                 MatchCollection get = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
                                 foreach (Match matched in get)
                                 {
-                                    MainVariables.MatchString += matched.Value.ToString();
+                                    MainVariables.MatchString += matched.Value;
                                     break;
                                 }
                             }
@@ -1408,7 +1408,7 @@ namespace DataScraper
                                 MatchCollection get = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
                                 foreach (Match matched in get)
                                 {
-                                    MainVariables.MatchString +=matched.Value.ToString();
+                                    MainVariables.MatchString +=matched.Value;
                                     break;
                                 }
                             }
@@ -1497,7 +1497,7 @@ namespace DataScraper
                     MainVariables.ScrapData = "";
                     foreach (Match match in matches)
                     {
-                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value.ToString() + "  ";
+                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value + "  ";
                     }
                 }
             }
@@ -1518,7 +1518,7 @@ namespace DataScraper
                     MainVariables.ScrapData = "";
                     foreach (Match match in matches)
                     {
-                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value.ToString() + "  ";
+                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value + "  ";
                     }
                 }
             }
@@ -1538,7 +1538,7 @@ namespace DataScraper
                     MainVariables.ScrapData = "";
                     foreach (Match match in matches)
                     {
-                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value.ToString() + "  ";
+                        MainVariables.ScrapData = MainVariables.ScrapData + match.Value + "  ";
                     }
                 }
             }
@@ -1922,7 +1922,7 @@ namespace DataScraper
                         }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
                     }finally
                     {
@@ -1997,19 +1997,19 @@ namespace DataScraper
                                 // default start.
                                 if (type == "Hourly")
                                 {
-                                    tr.StartBoundary = DateTime.Now.AddMinutes(Convert.ToDouble(60));
+                                    tr.StartBoundary = DateTime.Now.AddMinutes(60);
                                 }
                                 if (type == "Daily")
                                 {
-                                    tr.StartBoundary = DateTime.Now.AddMinutes(Convert.ToDouble(1440));
+                                    tr.StartBoundary = DateTime.Now.AddMinutes(1440);
                                 }
                                 if (type == "Weekly")
                                 {
-                                    tr.StartBoundary = DateTime.Now.AddMinutes(Convert.ToDouble(10080));
+                                    tr.StartBoundary = DateTime.Now.AddMinutes(10080);
                                 }
                                 if (type == "Monthly")
                                 {
-                                    tr.StartBoundary = DateTime.Now.AddMinutes(Convert.ToDouble(43200));
+                                    tr.StartBoundary = DateTime.Now.AddMinutes(43200);
                                 }
                                 taskDef.Triggers.Add(tr); 
                                 // The task starts this executable with -TASK and the task name.
@@ -2030,7 +2030,7 @@ namespace DataScraper
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -2611,7 +2611,7 @@ void button1_Click(object sender, EventArgs e) {
                                     string s_data = "";
                                     if (lsv_capturedData.Items[i].SubItems[j].Text != "")
                                     {
-                                        s_data = lsv_capturedData.Items[i].SubItems[j].Text.ToString();
+                                        s_data = lsv_capturedData.Items[i].SubItems[j].Text;
                                         s_data = s_data.Replace(',', ' ');
                                         s_data = s_data.Replace('\t', ' ');
                                         s_data = s_data.Replace('\n', ' ');
@@ -2660,7 +2660,7 @@ void button1_Click(object sender, EventArgs e) {
                                             string s_data = "";
                                             if (lsv_capturedData.Items[i].SubItems[j].Text != "")
                                             {
-                                                s_data = lsv_capturedData.Items[i].SubItems[j].Text.ToString();
+                                                s_data = lsv_capturedData.Items[i].SubItems[j].Text;
                                                 s_data = s_data.Replace(',', ' ');
                                                 s_data = s_data.Replace('\t', ' ');
                                                 s_data = s_data.Replace('\n', ' ');
