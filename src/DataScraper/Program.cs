@@ -66,9 +66,8 @@ namespace DataScraper
 
                 i = i + 1;
             }
-            string prodKey = "SOFTWARE\\Torlano\\Web-Data-Scraper";
             // OpenSubKey returns null when the key does not exist.
-            Microsoft.Win32.RegistryKey regkeyAppRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(prodKey, true);
+            Microsoft.Win32.RegistryKey regkeyAppRoot = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(GlobalVariables.RegKeyPath, true);
             string defaultLanguage = "";
             if (regkeyAppRoot != null)
             {

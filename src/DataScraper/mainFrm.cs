@@ -1959,7 +1959,7 @@ namespace DataScraper
                     XmlDocument doc = new XmlDocument();
                     // Task files sit under the Tasks subfolder of the app data folder, named after
                     // the -TASK value.
-                    MainVariables.ShedularXml = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\DataScraper\\Tasks\\" + MainVariables.ShedularArg + ".xml";
+                    MainVariables.ShedularXml = MainVariables.TasksFolderPath + "\\" + MainVariables.ShedularArg + ".xml";
                     if (File.Exists(MainVariables.ShedularXml))
                     {
                         doc.Load(MainVariables.ShedularXml);
