@@ -95,9 +95,7 @@ namespace DataScraper
             {
                 if (GlobalClass.UpdateRegistry())
                 {
-                    Form f;
-                    f = new mainFrm();
-                    f.Show();
+                    new mainFrm().Show();
                     Application.Run();
                 }
                 return;
@@ -136,12 +134,10 @@ namespace DataScraper
                 sp.Update();
                 if (GlobalClass.UpdateRegistry())
                 {
-                    Form f = null;
                     // Blocks the UI thread, holding the splash for two seconds.
                     Thread.Sleep(2000);
                     sp.Close();
-                    f = new mainFrm();
-                    f.Show();
+                    new mainFrm().Show();
                     // Run without a form keeps the message loop alive after mainFrm closes; only
                     // Application.Exit or ExitThread ends it.
                     Application.Run();
