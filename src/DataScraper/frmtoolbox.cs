@@ -237,14 +237,11 @@ namespace DataScraper
                 txt_capture.Text = Regex.Match(MainVariables.ActiveElement.outerHTML, @"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
                 if (txt_capture.Text == "")
                 {
-                    if (txt_capture.Text == "")
+                    MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
+                    foreach (Match k in matches)
                     {
-                        MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
-                        foreach (Match k in matches)
-                        {
-                            txt_capture.Text += k.Value;
-                            break;
-                        }
+                        txt_capture.Text += k.Value;
+                        break;
                     }
                 }
             }
@@ -323,14 +320,11 @@ namespace DataScraper
                 txt_capture.Text = Regex.Match(MainVariables.ActiveElement.outerHTML, @"href\s*=\s*(?:""(?<1>[^""]*)""|(?<1>\S+))", RegexOptions.IgnoreCase).Groups[1].Value;
                 if (txt_capture.Text == "")
                 {
-                    if (txt_capture.Text == "")
+                    MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
+                    foreach (Match k in matches)
                     {
-                        MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, @"http(s)?://([\w-]+\.)+[\w-]+(/[\w- ./?%&=]*)?");
-                        foreach (Match k in matches)
-                        {
-                            txt_capture.Text += k.Value;
-                            break;
-                        }
+                        txt_capture.Text += k.Value;
+                        break;
                     }
                 }
             }
@@ -398,23 +392,23 @@ namespace DataScraper
                 MainVariables.RegEXString = txt_regex.Text;
                 string content = txt_capture.Text;
 
-                int PlacementFlag = MainVariables.RegEXString.IndexOf("*");
-                int RemoveExpCharacter = content.IndexOf(MainVariables.RegEXString.Replace("*", ""));
+                int starIndex = MainVariables.RegEXString.IndexOf("*");
+                int markerIndex = content.IndexOf(MainVariables.RegEXString.Replace("*", ""));
 
                 // Example: pattern "*kg" on "12 kg box" finds "kg" at 3 and keeps "12 ".
-                if (PlacementFlag == 0)//Represnting * in 0th position
+                if (starIndex == 0)//Represnting * in 0th position
                 {                    
                     // A marker at index 0 or not found (-1) skips the cut, so only the Replace
                     // applies.
-                    if (RemoveExpCharacter > 0)
-                        content = content.Substring(0, RemoveExpCharacter);
+                    if (markerIndex > 0)
+                        content = content.Substring(0, markerIndex);
 
                     content = content.Replace(MainVariables.RegEXString.Replace("*", ""), "");
                 }
                 else
                 {
-                    if (RemoveExpCharacter > 0)
-                        content = content.Remove(0, RemoveExpCharacter);
+                    if (markerIndex > 0)
+                        content = content.Remove(0, markerIndex);
 
                     content = content.Replace(MainVariables.RegEXString.Replace("*", ""), "");
                 }

@@ -347,10 +347,10 @@ namespace DataScraper
                 {
                     DropDownFavSite.DropDownItems.Add(favouriteLink);
                 // The handlers go on the item just added, which is last in the list.
-                int vp_2 = DropDownFavSite.DropDownItems.Count - 1;
-                DropDownFavSite.DropDownItems[vp_2].Tag = url;
-                DropDownFavSite.DropDownItems[vp_2].Click += new EventHandler(DropDownFavSite_Click);
-                DropDownFavSite.DropDownItems[vp_2].MouseUp += new MouseEventHandler(DropDownFavSite_MouseUp);
+                int lastIndex = DropDownFavSite.DropDownItems.Count - 1;
+                DropDownFavSite.DropDownItems[lastIndex].Tag = url;
+                DropDownFavSite.DropDownItems[lastIndex].Click += new EventHandler(DropDownFavSite_Click);
+                DropDownFavSite.DropDownItems[lastIndex].MouseUp += new MouseEventHandler(DropDownFavSite_MouseUp);
                 }
                 catch { }
             }));
@@ -635,7 +635,7 @@ namespace DataScraper
                 element.Style = style;
             }
         }
-        #region Scrapinh_Part 
+        #region Scraping_Part 
         /// <summary>
         /// Resolves relativeUrl against the page URL mainuri; for example "../b.html" on a page at
         /// path "/x/y/a.html" gives path "/x/b.html". An absolute relativeUrl is returned as is. An
@@ -646,8 +646,8 @@ namespace DataScraper
             if (mainuri == "")
                 return "";
             Uri folderUri = new Uri(mainuri);
-            Uri realtive = new Uri(folderUri, relativeUrl);
-            return realtive.ToString();
+            Uri absolute = new Uri(folderUri, relativeUrl);
+            return absolute.ToString();
         }
        /// <summary>
        /// Text before the first occurrence of a, or "" when a is absent. Example: Before("Price-3",
@@ -781,7 +781,7 @@ namespace DataScraper
                     // The dialog is made on the UI thread that shows it, so its menu is drawn, and
                     // loads resources for that thread's UI culture.
                     System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalVariables.DefaultLanguage);
-                    DataScraper.frmtoolbox frm = new frmtoolbox(this);
+                    frmtoolbox frm = new frmtoolbox(this);
                     // Any result other than OK cancels the capture: the busy flag is released,
                     // this worker is aborted and no entry is added.
                     if (frm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
@@ -836,16 +836,13 @@ namespace DataScraper
              
                     if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
                     {
-                        if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
+                        // Fallback when there is no href: the first absolute http or https URL
+                        // anywhere in the element's markup.
+                        MatchCollection matches = Regex.Matches(MainVariables.ActiveElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
+                        foreach (Match matched in matches)
                         {
-                            // Fallback when there is no href: the first absolute http or https URL
-                            // anywhere in the element's markup.
-                            MatchCollection get = Regex.Matches(MainVariables.ActiveElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
-                            foreach (Match matched in get)
-                            {
-                                MainVariables.MatchString +=matched.Value;
-                                break;
-                            }
+                            MainVariables.MatchString +=matched.Value;
+                            break;
                         }
                     }
 
@@ -996,7 +993,7 @@ namespace DataScraper
             List<IHTMLElement> Selectedpoints = new List<IHTMLElement>();
             List<IHTMLElement> TempSelected = new List<IHTMLElement>();
             List<IHTMLElement> TempLooping = new List<IHTMLElement>();
-            List<IHTMLElement> Tempsliders = new List<IHTMLElement>();
+            List<IHTMLElement> TempMatched = new List<IHTMLElement>();
             bool listcountmatch = false;
             // One pass per path level; PreparedList holds the candidates at the current level,
             // starting with every element that has the first segment's tag.
@@ -1031,14 +1028,12 @@ namespace DataScraper
                         string tagnameswithindexes = RemoveClassAndIndex(MainVariables.ArrayofGlobalXpath[g]).ToUpper();
                         // n counts earlier siblings with the same tag, found by sourceIndex, the
                         // same numbering GetXpathOfActiveElement used.
-                        mshtml.IHTMLElementCollection Parents = (mshtml.IHTMLElementCollection)lp.parentElement.children;
+                        mshtml.IHTMLElementCollection Siblings = (mshtml.IHTMLElementCollection)lp.parentElement.children;
                         int count = 0;
-                        foreach (IHTMLElement ip in Parents)
+                        foreach (IHTMLElement ip in Siblings)
                         {
                             DoEvents();
-                            int pArents = ip.sourceIndex;
-                            int p = lp.sourceIndex;
-                            if (pArents == p)
+                            if (ip.sourceIndex == lp.sourceIndex)
                             {
                                 break;
                             }
@@ -1053,7 +1048,7 @@ namespace DataScraper
                         if (tagnames == tagnameswithindexes)
                         {
                             TempSelected.Add(lp);
-                            Tempsliders.Add(lp);
+                            TempMatched.Add(lp);
                         }
                         else
                         {
@@ -1062,25 +1057,23 @@ namespace DataScraper
                             // Not applied while following links.
                             if (g + 1 < MainVariables.ArrayofGlobalXpath.Length && !MainVariables.FollowFlag)
                             {
-                                IHTMLElementCollection Chds = (mshtml.IHTMLElementCollection)lp.children;
+                                IHTMLElementCollection Grandchildren = (mshtml.IHTMLElementCollection)lp.children;
                                 count = 0;
 
-                                foreach (IHTMLElement ix in Chds)
+                                foreach (IHTMLElement ix in Grandchildren)
                                 {
                                     DoEvents();
-                                    int Children = ix.sourceIndex;
-                                    int p = i.sourceIndex;
-                                    if (Children == p)
+                                    if (ix.sourceIndex == i.sourceIndex)
                                     {
                                         break;
                                     }
-                                    string CLASSNAME = "";
+                                    string classname = "";
                                     try
                                     {
-                                        CLASSNAME = ix.className.ToUpper();
+                                        classname = ix.className.ToUpper();
                                     }
-                                    catch { CLASSNAME = "";}
-                                    tagnames = ix.tagName.ToUpper() + "[" + count + "]["+CLASSNAME+"]";
+                                    catch { classname = "";}
+                                    tagnames = ix.tagName.ToUpper() + "[" + count + "]["+classname+"]";
                                     tagnameswithindexes = MainVariables.ArrayofGlobalXpath[g + 1].ToUpper();
                                     if (ix.tagName.ToUpper() == RemoveClassAndIndex(MainVariables.ArrayofGlobalXpath[g + 1].ToUpper()))
                                     {
@@ -1089,7 +1082,7 @@ namespace DataScraper
                                     if (tagnames == tagnameswithindexes)
                                     {
                                         TempLooping.Add(lp);
-                                        Tempsliders.Add(lp);
+                                        TempMatched.Add(lp);
                                     }
                                 }
                             }
@@ -1104,7 +1097,7 @@ namespace DataScraper
                                     if (tagnames == tagnameswithindexes)
                                     {
                                         TempLooping.Add(lp);
-                                        Tempsliders.Add(lp);
+                                        TempMatched.Add(lp);
                                     }
                                 }
                             }
@@ -1116,18 +1109,18 @@ namespace DataScraper
                     // order; otherwise only exact matches go on to the next level.
                     if (TempLooping.Count >= DefaultMatches)
                     {
-                        foreach(IHTMLElement numerator in Tempsliders)
+                        foreach(IHTMLElement matched in TempMatched)
                         {
                             DoEvents();
-                            Selectedpoints.Add(numerator);
+                            Selectedpoints.Add(matched);
                         }
                     }
                     else
                     {
-                        foreach (IHTMLElement numerator in TempSelected)
+                        foreach (IHTMLElement matched in TempSelected)
                         {
                             DoEvents();
-                            Selectedpoints.Add(numerator);
+                            Selectedpoints.Add(matched);
                         }
                         
                     }
@@ -1145,7 +1138,7 @@ namespace DataScraper
                     }
                     TempLooping.Clear();
                     TempSelected.Clear();
-                    Tempsliders.Clear();
+                    TempMatched.Clear();
                 }
                 PreparedList.Clear();
                 foreach (IHTMLElement il in Selectedpoints)
@@ -1181,12 +1174,12 @@ namespace DataScraper
         /// Tag part of a path segment, upper-cased. Example: "div[2][Item]" gives "DIV". A segment
         /// with no '[' after its first character gives "".
         /// </summary>
-        private string RemoveClassAndIndex(string LocaL)
+        private string RemoveClassAndIndex(string segment)
         {
-            int getindex = LocaL.IndexOf("[");
+            int getindex = segment.IndexOf("[");
             if (getindex > 0)
             {
-                return LocaL.Substring(0, getindex).ToUpper();
+                return segment.Substring(0, getindex).ToUpper();
             }
             else
                 return "";
@@ -1195,12 +1188,12 @@ namespace DataScraper
         /// Tag and index of a segment, upper-cased, without the class. Example: "div[2][Item]"
         /// gives "DIV[2]". A segment with no ']' after its first character gives "".
         /// </summary>
-        public static string RemoveClass(string Local)
+        public static string RemoveClass(string segment)
         {
-            int getindex = Local.IndexOf("]");
+            int getindex = segment.IndexOf("]");
             if (getindex > 0)
             {
-                return Local.Substring(0, getindex + 1).ToUpper();
+                return segment.Substring(0, getindex + 1).ToUpper();
             }
 
             else
@@ -1267,16 +1260,14 @@ namespace DataScraper
                 DoEvents();
                 string tagname = LocalActiveElement.tagName;
                 string classname = LocalActiveElement.className;
-                mshtml.IHTMLElementCollection Parents = (mshtml.IHTMLElementCollection)LocalActiveElement.parentElement.children;
+                mshtml.IHTMLElementCollection Siblings = (mshtml.IHTMLElementCollection)LocalActiveElement.parentElement.children;
                 int count = 0;
                 // Siblings are scanned in order up to the element itself, identified by
                 // sourceIndex, its position in document order.
-                foreach (IHTMLElement i in Parents)
+                foreach (IHTMLElement i in Siblings)
                 {
                     DoEvents();
-                    int pArents = i.sourceIndex;
-                    int p = LocalActiveElement.sourceIndex;
-                    if (pArents == p)
+                    if (i.sourceIndex == LocalActiveElement.sourceIndex)
                     {
                         break;
                     }
@@ -1300,16 +1291,16 @@ namespace DataScraper
                 else
                     break;
             }
-            string[] getlocals = XpathString.Split('/');
+            string[] segments = XpathString.Split('/');
             XpathString = "";
             // Reverses the leaf-first list. Index 0 is the empty piece before the first '/', so no
             // separator follows the last segment (i == 1).
-            for (int i = getlocals.Length - 1; i >= 0; i--)
+            for (int i = segments.Length - 1; i >= 0; i--)
             {
                 DoEvents();
-                if (getlocals[i] != "")
+                if (segments[i] != "")
                 {
-                    XpathString += getlocals[i];
+                    XpathString += segments[i];
                     if (i > 1)
                     {
                         XpathString += "\\";
@@ -1365,8 +1356,7 @@ namespace DataScraper
                 {
                     // First src of an <img>, quoted or unquoted. Example: <img src="a/b.png"
                     // alt=""> gives a/b.png, left relative.
-                    string URLString = Regex.Match(ScrapElement.outerHTML, "<img[^>]*?src\\s*=\\s*[\"']?([^'\" >]+?)[ '\"][^>]*?>", RegexOptions.IgnoreCase).Groups[1].Value;
-                    MainVariables.ScrapData = URLString;
+                    MainVariables.ScrapData = Regex.Match(ScrapElement.outerHTML, "<img[^>]*?src\\s*=\\s*[\"']?([^'\" >]+?)[ '\"][^>]*?>", RegexOptions.IgnoreCase).Groups[1].Value;
                 }
                 else if (MainVariables.CaptureType == "LINK")
                 {
@@ -1375,14 +1365,11 @@ namespace DataScraper
                         MainVariables.MatchString = (Regex.Match(ScrapElement.outerHTML, "href\\s*=\\s*(?:\"(?<1>[^\"]*)\"|(?<1>\\S+))", RegexOptions.IgnoreCase).Groups[1].Value);
                         if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
                         {
-                            if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
+                            MatchCollection matches = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
+                            foreach (Match matched in matches)
                             {
-                                MatchCollection get = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
-                                foreach (Match matched in get)
-                                {
-                                    MainVariables.MatchString += matched.Value;
-                                    break;
-                                }
+                                MainVariables.MatchString += matched.Value;
+                                break;
                             }
                         }
                         MainVariables.MatchString = HttpUtility.HtmlDecode(MainVariables.MatchString);
@@ -1403,14 +1390,11 @@ namespace DataScraper
                         MainVariables.MatchString = (Regex.Match(ScrapElement.outerHTML, "href\\s*=\\s*(?:\"(?<1>[^\"]*)\"|(?<1>\\S+))", RegexOptions.IgnoreCase).Groups[1].Value);
                         if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
                         {
-                            if (MainVariables.MatchString == "" || MainVariables.MatchString == null)
+                            MatchCollection matches = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
+                            foreach (Match matched in matches)
                             {
-                                MatchCollection get = Regex.Matches(ScrapElement.outerHTML, "http(s)?://([\\w-]+\\.)+[\\w-]+(/[\\w- ./?%&=]*)?");
-                                foreach (Match matched in get)
-                                {
-                                    MainVariables.MatchString +=matched.Value;
-                                    break;
-                                }
+                                MainVariables.MatchString +=matched.Value;
+                                break;
                             }
                         }
                         MainVariables.MatchString = HttpUtility.HtmlDecode(MainVariables.MatchString);
@@ -1672,10 +1656,8 @@ namespace DataScraper
 						return;
 					}
 				}
-                Uri url = browser.Url;
-                string host_name = url.Host;
                 // Pages without a host name, such as local files, are not bookmarked.
-                if (host_name != "") addLink(browser.Url.ToString(), browser.Url.ToString());
+                if (browser.Url.Host != "") addLink(browser.Url.ToString(), browser.Url.ToString());
                 DropDownFavSite.ShowDropDown();
             }
             catch(Exception ex)
@@ -2280,20 +2262,20 @@ namespace DataScraper
             if (MainVariables.RegEXString.Length != 0)
             {
                 string storelocal = MainVariables.ScrapData;
-                int RegexLength = MainVariables.RegEXString.IndexOf("*");
+                int starIndex = MainVariables.RegEXString.IndexOf("*");
 
-                int nextindexoflocalstring = storelocal.IndexOf(MainVariables.RegEXString.Replace("*", ""));
-                if (RegexLength == 0)
+                int markerIndex = storelocal.IndexOf(MainVariables.RegEXString.Replace("*", ""));
+                if (starIndex == 0)
                 {
-                    if (nextindexoflocalstring > 0)
-                        storelocal = storelocal.Substring(0, nextindexoflocalstring);
+                    if (markerIndex > 0)
+                        storelocal = storelocal.Substring(0, markerIndex);
                     storelocal = storelocal.Replace(MainVariables.RegEXString.Replace("*", ""), "");
 
                 }
                 else
                 {
-                    if (nextindexoflocalstring > 0)
-                        storelocal = storelocal.Remove(0, nextindexoflocalstring);
+                    if (markerIndex > 0)
+                        storelocal = storelocal.Remove(0, markerIndex);
                     storelocal = storelocal.Replace(MainVariables.RegEXString.Replace("*", ""), "");
                 }
                 MainVariables.ScrapData = storelocal;
@@ -2758,18 +2740,15 @@ void button1_Click(object sender, EventArgs e) {
         }
 		private void tlbEn_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;           
-            setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 		private void tlbFr_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;           
-            setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 		private void tlbDe_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;            
-            setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 		#endregion
 		
@@ -2883,20 +2862,17 @@ void button1_Click(object sender, EventArgs e) {
 
         private void tlbPt_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;                       
-           setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbEs_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;                                    
-           setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 
         private void tlbHi_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem oTlb = (ToolStripMenuItem)sender;                           
-            setDefaultLanguage(oTlb);
+            setDefaultLanguage((ToolStripMenuItem)sender);
         }
 	}
 }
