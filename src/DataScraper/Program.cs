@@ -9,6 +9,10 @@ namespace DataScraper
     static class Program
     {
         /// <summary>
+        /// The single-instance marker file this copy wrote; null when it wrote none.
+        /// </summary>
+        internal static string InstanceFile;
+        /// <summary>
         /// The main entry point for the application.
         /// </summary>
         [STAThread]
@@ -125,6 +129,7 @@ namespace DataScraper
                 return;
             }
             File.WriteAllText(idFile, own.Id + " " + own.StartTime.Ticks);
+            InstanceFile = idFile;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try

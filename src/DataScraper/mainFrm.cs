@@ -2710,6 +2710,9 @@ void button1_Click(object sender, EventArgs e) {
             {
                 // reStart makes FormClosing skip its exit prompt during Application.Restart.
                 reStart = true;
+                // The new copy starts while this one is still ending; without its marker it is not
+                // taken for a running instance.
+                if (Program.InstanceFile != null) File.Delete(Program.InstanceFile);
                 Application.Restart();
             }          
         }
